@@ -293,6 +293,13 @@ namespace ChainEditor
         private string lastOut1Harmonic = "";
         private string lastOut2Harmonic = "";
 
+        /// <summary>The open editor windows; the program ends when the last one closes.</summary>
+        public static System.Collections.Generic.List<ChainEditor> forms = new System.Collections.Generic.List<ChainEditor>();
+        private static Regex pipe;
+
+        public delegate int SetInt(int val, ListBox.SelectedIndexCollection list);
+        public delegate int SetStr(string val, ListBox listbox);
+
         public ChainEditor()
         {
             // Preset collections are looked up in a folder beside the executable, not in the

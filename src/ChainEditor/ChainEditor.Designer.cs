@@ -7,7 +7,7 @@ using System.Runtime.CompilerServices;
 
 namespace ChainEditor
 {
-	public partial class Form1 : Form
+	public partial class ChainEditor : Form
 	{
 		/// <summary>
 		/// Builds every control and wires its handlers; layout is suspended until the end to avoid
@@ -16,7 +16,7 @@ namespace ChainEditor
 		private void InitializeComponent()
 		{
 			this.components = new global::System.ComponentModel.Container();
-			global::System.ComponentModel.ComponentResourceManager resources = new global::System.ComponentModel.ComponentResourceManager(typeof(global::ChainEditor.Form1));
+			global::System.ComponentModel.ComponentResourceManager resources = new global::System.ComponentModel.ComponentResourceManager(typeof(global::ChainEditor.ChainEditor));
 			this.menuStrip1 = new global::System.Windows.Forms.MenuStrip();
 			this.fileToolStripMenuItem = new global::System.Windows.Forms.ToolStripMenuItem();
 			this.newMenuItem = new global::System.Windows.Forms.ToolStripMenuItem();
@@ -83,6 +83,8 @@ namespace ChainEditor
 			this.modulateCheck = new global::System.Windows.Forms.CheckBox();
 			this.timeText = new global::System.Windows.Forms.Label();
 			this.spacerDwell = new global::System.Windows.Forms.TextBox();
+			this.duplicateTolerance = new global::System.Windows.Forms.TextBox();
+			this.label33 = new global::System.Windows.Forms.Label();
 			this.removeDuplicateCheck = new global::System.Windows.Forms.CheckBox();
 			this.sortFrequenciesCombo = new global::System.Windows.Forms.ComboBox();
 			this.spacerCheck = new global::System.Windows.Forms.CheckBox();
@@ -765,6 +767,20 @@ namespace ChainEditor
 			this.spacerDwell.Enter += new global::System.EventHandler(this.textEntered);
 			this.spacerDwell.Validating += new global::System.ComponentModel.CancelEventHandler(this.validSpacerDwell);
 			this.spacerDwell.KeyDown += new global::System.Windows.Forms.KeyEventHandler(this.keyDown);
+			this.duplicateTolerance.Location = new global::System.Drawing.Point(509, 89);
+			this.duplicateTolerance.Name = "duplicateTolerance";
+			this.duplicateTolerance.Size = new global::System.Drawing.Size(56, 26);
+			this.duplicateTolerance.TabIndex = 31;
+			this.toolTip1.SetToolTip(this.duplicateTolerance, "A frequency within this percentage of one already applied counts as a duplicate.");
+			this.duplicateTolerance.Enter += new global::System.EventHandler(this.textEntered);
+			this.duplicateTolerance.Validating += new global::System.ComponentModel.CancelEventHandler(this.validDuplicateTolerance);
+			this.duplicateTolerance.KeyDown += new global::System.Windows.Forms.KeyEventHandler(this.keyDown);
+			this.label33.AutoSize = true;
+			this.label33.Location = new global::System.Drawing.Point(567, 92);
+			this.label33.Name = "label33";
+			this.label33.Size = new global::System.Drawing.Size(23, 20);
+			this.label33.TabIndex = 32;
+			this.label33.Text = "%";
 			this.removeDuplicateCheck.AutoSize = true;
 			this.removeDuplicateCheck.Location = new global::System.Drawing.Point(242, 91);
 			this.removeDuplicateCheck.Name = "removeDuplicateCheck";
@@ -1519,6 +1535,8 @@ namespace ChainEditor
 			this.programGroup.Controls.Add(this.sortFrequenciesCombo);
 			this.programGroup.Controls.Add(this.frequencyMultiplierText);
 			this.programGroup.Controls.Add(this.removeDuplicateCheck);
+			this.programGroup.Controls.Add(this.duplicateTolerance);
+			this.programGroup.Controls.Add(this.label33);
 			this.programGroup.Controls.Add(this.dwellMultiplierLabel);
 			this.programGroup.Controls.Add(this.dwellMultiplierText);
 			this.programGroup.Controls.Add(this.frequencyMultiplierLabel);
@@ -1970,7 +1988,7 @@ namespace ChainEditor
 			this.Icon = ((global::System.Drawing.Icon)resources.GetObject("$this.Icon"));
 			this.MainMenuStrip = this.menuStrip1;
 			this.Margin = new global::System.Windows.Forms.Padding(4, 5, 4, 5);
-			base.Name = "Form1";
+			base.Name = "ChainEditor";
 			this.Text = "Chain Preset Editor";
 			base.FormClosed += new global::System.Windows.Forms.FormClosedEventHandler(this.formClosed);
 			base.FormClosing += new global::System.Windows.Forms.FormClosingEventHandler(this.formClosing);
