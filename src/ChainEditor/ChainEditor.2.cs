@@ -81,9 +81,10 @@ namespace ChainEditor
                     e.Cancel = true;
                     return;
                 }
-            } forms.Remove(this);
-            // The application exits only when the last editor window has closed.
-            if (forms.Count == 0)
+            }
+            // The application exits only when the last editor window has closed. Application.Exit
+            // raises this event again for the closing window, which is then no longer in forms.
+            if (forms.Remove(this) && forms.Count == 0)
                 System.Windows.Forms.Application.Exit();
         }
 
@@ -147,7 +148,7 @@ namespace ChainEditor
         /// "100.5" shows "Invalid Duty: 100.5". Setting e.Cancel keeps focus in the field until the
         /// entry is valid.
         /// </summary>
-        private void validDouble(System.Windows.Forms.TextBox text, string last, string err, double min, double max, Document.SetDouble docset, System.ComponentModel.CancelEventArgs e)
+        private void validDouble(System.Windows.Forms.TextBox text, ref string last, string err, double min, double max, Document.SetDouble docset, System.ComponentModel.CancelEventArgs e)
         {
             string str = text.Text;
             set_msg("");
@@ -178,7 +179,7 @@ namespace ChainEditor
         /// This is the integer counterpart of validDouble, with the same rules. Text that overflows
         /// int fails TryParse and is reported as invalid.
         /// </summary>
-        private void validInt(System.Windows.Forms.TextBox text, string last, string err, int min, int max, SetInt docset, System.ComponentModel.CancelEventArgs e)
+        private void validInt(System.Windows.Forms.TextBox text, ref string last, string err, int min, int max, SetInt docset, System.ComponentModel.CancelEventArgs e)
         {
             string str = text.Text;
             set_msg("");
@@ -204,7 +205,7 @@ namespace ChainEditor
         /// empty string is accepted. This overload cancels validation on error, so focus stays in
         /// the field.
         /// </summary>
-        private void validStr(string str, string last, string err, bool allowEmpty, SetStr docset, System.ComponentModel.CancelEventArgs e)
+        private void validStr(string str, ref string last, string err, bool allowEmpty, SetStr docset, System.ComponentModel.CancelEventArgs e)
         {
             set_msg("");
             if (suspendupdates != 0 || str == last)
@@ -226,7 +227,7 @@ namespace ChainEditor
         /// This overload is for combo boxes fed by change events, where validation can't be
         /// cancelled. On error it only shows the message, and the document keeps its old value.
         /// </summary>
-        private void validStr(string str, string last, string err, bool allowEmpty, SetStr docset)
+        private void validStr(string str, ref string last, string err, bool allowEmpty, SetStr docset)
         {
             set_msg("");
             if (suspendupdates == 0 && str != last) {
@@ -298,9 +299,9 @@ namespace ChainEditor
             // One handler serves both amplitude boxes. The sender picks which field, setter and
             // last value apply.
             if (object.ReferenceEquals(box, amplitudeText)) {
-                validDouble(amplitudeText, lastAmplitude, "Invalid Amplitude", 0.0, 20.0, new Document.SetDouble(doc.setAmplitude), e);
+                validDouble(amplitudeText, ref lastAmplitude, "Invalid Amplitude", 0.0, 20.0, new Document.SetDouble(doc.setAmplitude), e);
             } else if (object.ReferenceEquals(box, amplitude2Text)) {
-                    validDouble(amplitude2Text, lastAmplitude2, "Invalid Amplitude 2", 0.0, 20.0, new Document.SetDouble(doc.setAmplitude2), e);
+                    validDouble(amplitude2Text, ref lastAmplitude2, "Invalid Amplitude 2", 0.0, 20.0, new Document.SetDouble(doc.setAmplitude2), e);
                 }
         }
 
@@ -310,62 +311,62 @@ namespace ChainEditor
 
         private void validDelayDays(object sender, System.ComponentModel.CancelEventArgs e)
         {
-            validInt(delay_days, lastDelayDays, "Invalid Delay Days", 0, 1000000, new SetInt(doc.setDelayDays), e);
+            validInt(delay_days, ref lastDelayDays, "Invalid Delay Days", 0, 1000000, new SetInt(doc.setDelayDays), e);
         }
 
         private void validDelayHours(object sender, System.ComponentModel.CancelEventArgs e)
         {
-            validInt(delay_hours, lastDelayHours, "Invalid Delay Hours", 0, 1000000, new SetInt(doc.setDelayHours), e);
+            validInt(delay_hours, ref lastDelayHours, "Invalid Delay Hours", 0, 1000000, new SetInt(doc.setDelayHours), e);
         }
 
         private void validDelayMinutes(object sender, System.ComponentModel.CancelEventArgs e)
         {
-            validInt(delay_minutes, lastDelayMinutes, "Invalid Delay Minutes", 0, 1000000, new SetInt(doc.setDelayMinutes), e);
+            validInt(delay_minutes, ref lastDelayMinutes, "Invalid Delay Minutes", 0, 1000000, new SetInt(doc.setDelayMinutes), e);
         }
 
         private void validDuty(object sender, System.ComponentModel.CancelEventArgs e)
         {
-            validDouble(dutyText, lastDuty, "Invalid Duty", 0.0, 100.0, new Document.SetDouble(doc.setDuty), e);
+            validDouble(dutyText, ref lastDuty, "Invalid Duty", 0.0, 100.0, new Document.SetDouble(doc.setDuty), e);
         }
 
         private void validDuplicateTolerance(object sender, System.ComponentModel.CancelEventArgs e)
         {
-            validDouble(duplicateTolerance, lastDuplicateTolerence, "Invalid Duplicate Tolerance", 0.0, 100.0, new Document.SetDouble(doc.setDuplicateTolerance), e);
+            validDouble(duplicateTolerance, ref lastDuplicateTolerence, "Invalid Duplicate Tolerance", 0.0, 100.0, new Document.SetDouble(doc.setDuplicateTolerance), e);
         }
 
         private void validDwellMultiplier(object sender, System.ComponentModel.CancelEventArgs e)
         {
-            validDouble(dwellMultiplierText, lastDwellMultiplier, "Invalid Dwell Multiplier", 0.0, 999999.0, new Document.SetDouble(doc.setDwellMultiplier), e);
+            validDouble(dwellMultiplierText, ref lastDwellMultiplier, "Invalid Dwell Multiplier", 0.0, 999999.0, new Document.SetDouble(doc.setDwellMultiplier), e);
         }
 
         private void validFreqMax1(object sender, System.ComponentModel.CancelEventArgs e)
         {
-            validInt(freqMax1Text, lastFreqMax1, "Invalid max frequency for Out 1", 0, int.MaxValue, new SetInt(doc.setFreqMax1), e);
+            validInt(freqMax1Text, ref lastFreqMax1, "Invalid max frequency for Out 1", 0, int.MaxValue, new SetInt(doc.setFreqMax1), e);
         }
 
         private void validFreqMax2(object sender, System.ComponentModel.CancelEventArgs e)
         {
-            validInt(freqMax2Text, lastFreqMax2, "Invalid max frequency for Out 2", 0, int.MaxValue, new SetInt(doc.setFreqMax2), e);
+            validInt(freqMax2Text, ref lastFreqMax2, "Invalid max frequency for Out 2", 0, int.MaxValue, new SetInt(doc.setFreqMax2), e);
         }
 
         private void validFreqMin1(object sender, System.ComponentModel.CancelEventArgs e)
         {
-            validInt(freqMin1Text, lastFreqMin1, "Invalid min frequency for Out 1", 0, int.MaxValue, new SetInt(doc.setFreqMin1), e);
+            validInt(freqMin1Text, ref lastFreqMin1, "Invalid min frequency for Out 1", 0, int.MaxValue, new SetInt(doc.setFreqMin1), e);
         }
 
         private void validFreqMin2(object sender, System.ComponentModel.CancelEventArgs e)
         {
-            validInt(freqMin2Text, lastFreqMin2, "Invalid min frequency for Out 2", 0, int.MaxValue, new SetInt(doc.setFreqMin2), e);
+            validInt(freqMin2Text, ref lastFreqMin2, "Invalid min frequency for Out 2", 0, int.MaxValue, new SetInt(doc.setFreqMin2), e);
         }
 
         private void validFrequencyMultiplier(object sender, System.ComponentModel.CancelEventArgs e)
         {
-            validDouble(frequencyMultiplierText, lastFrequencyMultiplier, "Invalid Frequency Multiplier", 0.0, 9999999999.99, new Document.SetDouble(doc.setFrequencyMultiplier), e);
+            validDouble(frequencyMultiplierText, ref lastFrequencyMultiplier, "Invalid Frequency Multiplier", 0.0, 9999999999.99, new Document.SetDouble(doc.setFrequencyMultiplier), e);
         }
 
         private void validGate(object sender, System.ComponentModel.CancelEventArgs e)
         {
-            validDouble(gateText, lastGate, "Invalid Gate", 0.0, 66.0, new Document.SetDouble(doc.setGate), e);
+            validDouble(gateText, ref lastGate, "Invalid Gate", 0.0, 66.0, new Document.SetDouble(doc.setGate), e);
         }
 
         private void validGate1(object sender, System.EventArgs e)
@@ -394,42 +395,42 @@ namespace ChainEditor
 
         private void validNotes(object sender, System.ComponentModel.CancelEventArgs e)
         {
-            validStr(this.notesText.Text, lastNotes, "Invalid Notes", true, new SetStr(doc.setNotes), e);
+            validStr(this.notesText.Text, ref lastNotes, "Invalid Notes", true, new SetStr(doc.setNotes), e);
         }
 
         private void validOffset1(object sender, System.ComponentModel.CancelEventArgs e)
         {
-            validInt(offset1Text, lastOffset1, "Invalid Offset for Out1", -100, 100, new SetInt(doc.setOffset1), e);
+            validInt(offset1Text, ref lastOffset1, "Invalid Offset for Out1", -100, 100, new SetInt(doc.setOffset1), e);
         }
 
         private void validOffset2(object sender, System.ComponentModel.CancelEventArgs e)
         {
-            validInt(offset2Text, lastOffset2, "Invalid Offset for Out2", -100, 100, new SetInt(doc.setOffset2), e);
+            validInt(offset2Text, ref lastOffset2, "Invalid Offset for Out2", -100, 100, new SetInt(doc.setOffset2), e);
         }
 
         private void validPhase1(object sender, System.ComponentModel.CancelEventArgs e)
         {
-            validDouble(this.phase1Text, lastPhase1, "Invalid Phase Angle for Out1", 0.0, 360.0, new Document.SetDouble(doc.setPhase1), e);
+            validDouble(this.phase1Text, ref lastPhase1, "Invalid Phase Angle for Out1", 0.0, 360.0, new Document.SetDouble(doc.setPhase1), e);
         }
 
         private void validPhase2(object sender, System.ComponentModel.CancelEventArgs e)
         {
-            validDouble(this.phase2Text, lastPhase2, "Invalid Phase Angle for Out2", 0.0, 360.0, new Document.SetDouble(doc.setPhase2), e);
+            validDouble(this.phase2Text, ref lastPhase2, "Invalid Phase Angle for Out2", 0.0, 360.0, new Document.SetDouble(doc.setPhase2), e);
         }
 
         private void validPresetName(object sender, System.ComponentModel.CancelEventArgs e)
         {
-            validStr(presetNameText.Text, lastName, "Invalid Preset Name", false, new SetStr(doc.setPresetName), e);
+            validStr(presetNameText.Text, ref lastName, "Invalid Preset Name", false, new SetStr(doc.setPresetName), e);
         }
 
         private void validRampDownRate(object sender, System.ComponentModel.CancelEventArgs e)
         {
-            validDouble(rampDownRate, lastRampDownRate, "Invalid ramp down rate", 0.0, 99999.0, new Document.SetDouble(doc.setRampDownRate), e);
+            validDouble(rampDownRate, ref lastRampDownRate, "Invalid ramp down rate", 0.0, 99999.0, new Document.SetDouble(doc.setRampDownRate), e);
         }
 
         private void validRampUpRate(object sender, System.ComponentModel.CancelEventArgs e)
         {
-            validDouble(rampUpRate, lastRampUpRate, "Invalid ramp up rate", 0.0, 99999.0, new Document.SetDouble(doc.setRampUpRate), e);
+            validDouble(rampUpRate, ref lastRampUpRate, "Invalid ramp up rate", 0.0, 99999.0, new Document.SetDouble(doc.setRampUpRate), e);
         }
 
         private void validRamp1(object sender, System.EventArgs e)
@@ -454,78 +455,78 @@ namespace ChainEditor
 
         private void validReduceLimit(object sender, System.ComponentModel.CancelEventArgs e)
         {
-            validInt(reduceLimitText, lastReduceLimit, "Invalid Reduce Amplitude Limit", 0, int.MaxValue, new SetInt(doc.setReduceLimit), e);
+            validInt(reduceLimitText, ref lastReduceLimit, "Invalid Reduce Amplitude Limit", 0, int.MaxValue, new SetInt(doc.setReduceLimit), e);
         }
 
         private void validRepeatSequence(object sender, System.ComponentModel.CancelEventArgs e)
         {
-            validInt(repeatSequenceText, lastRepeatSequence, "Invalid Repeat Sequence", 0, int.MaxValue, new SetInt(doc.setSequence), e);
+            validInt(repeatSequenceText, ref lastRepeatSequence, "Invalid Repeat Sequence", 0, int.MaxValue, new SetInt(doc.setSequence), e);
         }
 
         private void validRepeatChain(object sender, System.ComponentModel.CancelEventArgs e)
         {
-            validInt(repeatChainText, lastRepeatChain, "Invalid Repeat Chain", 0, int.MaxValue, new SetInt(doc.setRepeatChain), e);
+            validInt(repeatChainText, ref lastRepeatChain, "Invalid Repeat Chain", 0, int.MaxValue, new SetInt(doc.setRepeatChain), e);
         }
 
         private void validRunFor(object sender, System.ComponentModel.CancelEventArgs e)
         {
-            validDouble(runForText, lastRunFor, "Invalid Run For", 0.0, 2147483647.0, new Document.SetDouble(doc.setRunFor), e);
+            validDouble(runForText, ref lastRunFor, "Invalid Run For", 0.0, 2147483647.0, new Document.SetDouble(doc.setRunFor), e);
         }
 
         private void validShadowConstant(object sender, System.ComponentModel.CancelEventArgs e)
         {
-            validDouble(this.shadowConstant, lastShadowConstant, "Invalid Shadow Constant", 0.0, 9999999999.99, new Document.SetDouble(doc.setShadowConstant), e);
+            validDouble(this.shadowConstant, ref lastShadowConstant, "Invalid Shadow Constant", 0.0, 9999999999.99, new Document.SetDouble(doc.setShadowConstant), e);
         }
 
         private void validShadowFactor(object sender, System.ComponentModel.CancelEventArgs e)
         {
-            validDouble(this.shadowFactor, lastShadowFactor, "Invalid Shadow Factor", 0.0, 9999999999.99, new Document.SetDouble(doc.setShadowFactor), e);
+            validDouble(this.shadowFactor, ref lastShadowFactor, "Invalid Shadow Factor", 0.0, 9999999999.99, new Document.SetDouble(doc.setShadowFactor), e);
         }
 
         private void validShadowGen(object sender, System.ComponentModel.CancelEventArgs e)
         {
             // Both 0 and 128 are accepted as generator numbers.
-            validInt(this.shadowGen, lastShadowGen, "Invalid Shadow Generator Number", 0, 128, new SetInt(doc.setShadowGen), e);
+            validInt(this.shadowGen, ref lastShadowGen, "Invalid Shadow Generator Number", 0, 128, new SetInt(doc.setShadowGen), e);
         }
 
         private void validSortFrequencies(object sender, System.EventArgs e)
         {
-            validStr(this.sortFrequenciesCombo.Text, lastSortFrequencies, "Invalid Sort Frequencies", false, new SetStr(doc.setSortFrequencies));
+            validStr(this.sortFrequenciesCombo.Text, ref lastSortFrequencies, "Invalid Sort Frequencies", false, new SetStr(doc.setSortFrequencies));
         }
 
         private void validWobbleAmplitude(object sender, System.EventArgs e)
         {
-            validStr(this.wobbleAmplitudeCombo.Text, lastWobbleAmplitude, "Invalid Amplitude Wobble", false, new SetStr(doc.setWobbleAmplitude));
+            validStr(this.wobbleAmplitudeCombo.Text, ref lastWobbleAmplitude, "Invalid Amplitude Wobble", false, new SetStr(doc.setWobbleAmplitude));
         }
 
         private void validWobbleAmplitudePercent(object sender, System.ComponentModel.CancelEventArgs e)
         {
-            validDouble(this.wobbleAmplitudePercentText, lastWobbleAmplitudePercent, "Invalid Amplitude Wobble percent", 0.0, 100.0, new Document.SetDouble(doc.setWobbleAmplitudePercent), e);
+            validDouble(this.wobbleAmplitudePercentText, ref lastWobbleAmplitudePercent, "Invalid Amplitude Wobble percent", 0.0, 100.0, new Document.SetDouble(doc.setWobbleAmplitudePercent), e);
         }
 
         private void validWobbleAmplitudeSteps(object sender, System.ComponentModel.CancelEventArgs e)
         {
-            validInt(this.wobbleAmplitudeStepsText, lastWobbleAmplitudeSteps, "Invalid Amplitude Wobble Steps", 0, 32766, new SetInt(doc.setWobbleAmplitudeSteps), e);
+            validInt(this.wobbleAmplitudeStepsText, ref lastWobbleAmplitudeSteps, "Invalid Amplitude Wobble Steps", 0, 32766, new SetInt(doc.setWobbleAmplitudeSteps), e);
         }
 
         private void validWobbleFrequency(object sender, System.EventArgs e)
         {
-            validStr(this.wobbleFrequencyCombo.Text, lastWobbleFrequency, "Invalid Frequency Wobble", false, new SetStr(doc.setWobbleFrequency));
+            validStr(this.wobbleFrequencyCombo.Text, ref lastWobbleFrequency, "Invalid Frequency Wobble", false, new SetStr(doc.setWobbleFrequency));
         }
 
         private void validWobbleFrequencyPercent(object sender, System.ComponentModel.CancelEventArgs e)
         {
-            validDouble(this.wobbleFrequencyPercentText, lastWobbleFrequencyPercent, "Invalid Frequency Wobble percent", 0.0, 100.0, new Document.SetDouble(doc.setWobbleFrequencyPercent), e);
+            validDouble(this.wobbleFrequencyPercentText, ref lastWobbleFrequencyPercent, "Invalid Frequency Wobble percent", 0.0, 100.0, new Document.SetDouble(doc.setWobbleFrequencyPercent), e);
         }
 
         private void validWobbleFrequencySteps(object sender, System.ComponentModel.CancelEventArgs e)
         {
-            validInt(this.wobbleFrequencyStepsText, lastWobbleFrequencySteps, "Invalid Frequency Wobble Steps", 0, 100, new SetInt(doc.setWobbleFrequencySteps), e);
+            validInt(this.wobbleFrequencyStepsText, ref lastWobbleFrequencySteps, "Invalid Frequency Wobble Steps", 0, 100, new SetInt(doc.setWobbleFrequencySteps), e);
         }
 
         private void validWobbleHarmonic(object sender, System.EventArgs e)
         {
-            validStr(this.wobbleHarmonicCombo.Text, lastWobbleHarmonic, "Invalid Harmonic Wobble", false, new SetStr(doc.setWobbleHarmonic));
+            validStr(this.wobbleHarmonicCombo.Text, ref lastWobbleHarmonic, "Invalid Harmonic Wobble", false, new SetStr(doc.setWobbleHarmonic));
         }
 
         private void formClosed(object sender, System.Windows.Forms.FormClosedEventArgs e)
@@ -645,12 +646,12 @@ namespace ChainEditor
 
         private void validRunFrom(object sender, System.EventArgs e)
         {
-            validStr(run_from_combo.Text, lastRunFrom, "Invalid Run From", false, new SetStr(doc.setRunFrom));
+            validStr(run_from_combo.Text, ref lastRunFrom, "Invalid Run From", false, new SetStr(doc.setRunFrom));
         }
 
         private void validRunTo(object sender, System.EventArgs e)
         {
-            validStr(run_to_combo.Text, lastRunTo, "Invalid Run To", false, new SetStr(doc.setRunTo));
+            validStr(run_to_combo.Text, ref lastRunTo, "Invalid Run To", false, new SetStr(doc.setRunTo));
         }
 
         public void  setSpacerCheck(int val)
@@ -684,12 +685,12 @@ namespace ChainEditor
         private void validSpacerDwell(object sender, System.ComponentModel.CancelEventArgs e)
         {
             // The limits run from 0 to int.MaxValue written as a double.
-            validDouble(spacerDwell, lastSpacerDwell, "Invalid Invalid spacer dwell", 0.0, 2147483647.0, new Document.SetDouble(doc.setSpacerDwell), e);
+            validDouble(spacerDwell, ref lastSpacerDwell, "Invalid Invalid spacer dwell", 0.0, 2147483647.0, new Document.SetDouble(doc.setSpacerDwell), e);
         }
 
         private void validSwapWaveformTime(object sender, System.ComponentModel.CancelEventArgs e)
         {
-            validInt(swapWaveformTime, lastSwapWaveformTime, "Invalid Invalid waveform swap time", 0, 99999, new SetInt(doc.setSwapWaveformTime), e);
+            validInt(swapWaveformTime, ref lastSwapWaveformTime, "Invalid Invalid waveform swap time", 0, 99999, new SetInt(doc.setSwapWaveformTime), e);
         }
 
         private void validOut2Follow(object sender, System.EventArgs e)
@@ -715,17 +716,17 @@ namespace ChainEditor
         private void validOut2Factor(object sender, System.ComponentModel.CancelEventArgs e)
         {
             // The out2 factor and constant may be negative, within plus or minus 1e10.
-            validDouble(out2Factor, lastOut2Factor, "Invalid Out2 Factor", -10000000000.0, 10000000000.0, new Document.SetDouble(doc.setOut2Factor), e);
+            validDouble(out2Factor, ref lastOut2Factor, "Invalid Out2 Factor", -10000000000.0, 10000000000.0, new Document.SetDouble(doc.setOut2Factor), e);
         }
 
         private void validOut2Constant(object sender, System.ComponentModel.CancelEventArgs e)
         {
-            validDouble(out2Constant, lastOut2Constant, "Invalid Out2 Constant", -10000000000.0, 10000000000.0, new Document.SetDouble(doc.setOut2Constant), e);
+            validDouble(out2Constant, ref lastOut2Constant, "Invalid Out2 Constant", -10000000000.0, 10000000000.0, new Document.SetDouble(doc.setOut2Constant), e);
         }
 
         private void validOut1FixedHz(object sender, System.ComponentModel.CancelEventArgs e)
         {
-            validDouble(out1FixedHz, lastOut1FixedHz, "Invalid Out1 Fixed Hz", 0.0, 40000000.0, new Document.SetDouble(doc.setOut1FixedHz), e);
+            validDouble(out1FixedHz, ref lastOut1FixedHz, "Invalid Out1 Fixed Hz", 0.0, 40000000.0, new Document.SetDouble(doc.setOut1FixedHz), e);
         }
 
         public void setOut2Program(int val)
@@ -755,12 +756,12 @@ namespace ChainEditor
 
         private void validGateMsOff(object sender, System.ComponentModel.CancelEventArgs e)
         {
-            validDouble(gateMsOff, lastGateMsOff, "Invalid Out 1 mS Off", 0.0, 6553.5, new Document.SetDouble(doc.setGateMsOff), e);
+            validDouble(gateMsOff, ref lastGateMsOff, "Invalid Out 1 mS Off", 0.0, 6553.5, new Document.SetDouble(doc.setGateMsOff), e);
         }
 
         private void validGateMsOn(object sender, System.ComponentModel.CancelEventArgs e)
         {
-            validDouble(gateMsOn, lastGateMsOn, "Invalid Out 1 mS On", 0.0, 6553.5, new Document.SetDouble(doc.setGateMsOn), e);
+            validDouble(gateMsOn, ref lastGateMsOn, "Invalid Out 1 mS On", 0.0, 6553.5, new Document.SetDouble(doc.setGateMsOn), e);
         }
 
         private void validGateOnOff(object sender, System.EventArgs e)
@@ -812,12 +813,12 @@ namespace ChainEditor
 
         private void validRepeatFrequency(object sender, System.ComponentModel.CancelEventArgs e)
         {
-            validInt(repeatFrequency, lastRepeatFrequency, "Invalid Repeat Frequency", 0, 200, new SetInt(doc.setRepeatFrequency), e);
+            validInt(repeatFrequency, ref lastRepeatFrequency, "Invalid Repeat Frequency", 0, 200, new SetInt(doc.setRepeatFrequency), e);
         }
 
         private void validRepeatProgram(object sender, System.ComponentModel.CancelEventArgs e)
         {
-            validInt(repeatProgram, lastRepeatProgram, "Invalid Repeat Program", 0, 200, new SetInt(doc.setRepeatProgram), e);
+            validInt(repeatProgram, ref lastRepeatProgram, "Invalid Repeat Program", 0, 200, new SetInt(doc.setRepeatProgram), e);
         }
 
         private void validMwTissue(object sender, System.EventArgs e)
@@ -832,22 +833,22 @@ namespace ChainEditor
 
         private void validPackingOut1(object sender, System.ComponentModel.CancelEventArgs e)
         {
-            validDouble(packingOut1, lastPackingOut1, "Invalid Out 1 Packing Frequency", 0.0, 40000000.0, new Document.SetDouble(doc.setPackingOut1), e);
+            validDouble(packingOut1, ref lastPackingOut1, "Invalid Out 1 Packing Frequency", 0.0, 40000000.0, new Document.SetDouble(doc.setPackingOut1), e);
         }
 
         private void validPackingOut2(object sender, System.ComponentModel.CancelEventArgs e)
         {
-            validDouble(packingOut2, lastPackingOut2, "Invalid Out 2 Packing Frequency", 0.0, 40000000.0, new Document.SetDouble(doc.setPackingOut2), e);
+            validDouble(packingOut2, ref lastPackingOut2, "Invalid Out 2 Packing Frequency", 0.0, 40000000.0, new Document.SetDouble(doc.setPackingOut2), e);
         }
 
         private void validOut1Harmonic(object sender, System.ComponentModel.CancelEventArgs e)
         {
-            validStr(out1Harmonic.Text, lastOut1Harmonic, "Invalid Out 1 Harmonic Type", true, new SetStr(doc.setOut1Harmonic), e);
+            validStr(out1Harmonic.Text, ref lastOut1Harmonic, "Invalid Out 1 Harmonic Type", true, new SetStr(doc.setOut1Harmonic), e);
         }
 
         private void validOut2Harmonic(object sender, System.ComponentModel.CancelEventArgs e)
         {
-            validStr(out2Harmonic.Text, lastOut2Harmonic, "Invalid Out 2 Harmonic Type", true, new SetStr(doc.setOut2Harmonic), e);
+            validStr(out2Harmonic.Text, ref lastOut2Harmonic, "Invalid Out 2 Harmonic Type", true, new SetStr(doc.setOut2Harmonic), e);
         }
 
         private void load(object sender, System.EventArgs e)
