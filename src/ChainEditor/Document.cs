@@ -1586,11 +1586,10 @@ namespace ChainEditor
             items = convertSelection(list);
             if (FileNames.Length == 0)
                 return 0;
-            // A zero return only prints the error text; the reload below still runs whenever added
-            // is positive, so a partly successful import is shown as well.
-            if ((res = doc_importfiles(doc, FileNames, FileNames.Length, pos, err, err.Length,
-                items, items.Length, before ? 1 : 0, out added)) == 0)
-                form.set_msg(ascii.GetString(err));
+            // The reload below still runs whenever added is positive, so a partly successful import
+            // is shown as well; the error text is printed after it, since reselecting clears it.
+            res = doc_importfiles(doc, FileNames, FileNames.Length, pos, err, err.Length,
+                items, items.Length, before ? 1 : 0, out added);
             if (added > 0)
             {
                 reloadall();
@@ -1602,6 +1601,8 @@ namespace ChainEditor
                 // near the end of the chain are clamped rather than pushed past it.
                 restoreSelection(listbox, ref items, items.Length, otherpos, doc_childrencount(doc));
             }
+            if (res == 0)
+                form.set_msg(ascii.GetString(err));
             return res;
         }
 
