@@ -74,14 +74,19 @@ static void clear(State *stack, int *n)
         freestate(&stack[--*n]);
 }
 
+static void keepsel(State *s, int *sel, int nsel)
+{
+    free(s->sel);
+    s->sel = copyints(sel, nsel);
+    s->nsel = nsel;
+}
+
 /* Keeps the state before a change, with the selection passed in, as one undo step. */
 static void change(Doc *d, int *sel, int nsel)
 {
     push(&d->undo, &d->nundo, copystate(&d->cur, sel, nsel));
     clear(d->redo, &d->nredo);
-    free(d->cur.sel);
-    d->cur.sel = copyints(sel, nsel);
-    d->cur.nsel = nsel;
+    keepsel(&d->cur, sel, nsel);
     d->cur.id = ++d->ids;
 }
 
@@ -111,29 +116,35 @@ static int valid(Doc *d, int *l, int n)
     return n > 0;
 }
 
-static char *find(Preset *p, const char *key)
+/* The index of the key's line, or -1. */
+static int lineof(Preset *p, const char *key)
 {
     size_t k = strlen(key);
     for (int i = 0; i < p->n; i++)
         if (strncmp(p->line[i], key, k) == 0 && p->line[i][k] == '=')
-            return p->line[i] + k + 1;
-    return NULL;
+            return i;
+    return -1;
+}
+
+static char *find(Preset *p, const char *key)
+{
+    int i = lineof(p, key);
+    return i < 0 ? NULL : p->line[i] + strlen(key) + 1;
 }
 
 /* Replaces the key's line, or adds one before the program lines. */
 static void put(Preset *p, const char *key, const char *val)
 {
-    char *v = find(p, key), *s;
-    int at = 0;
+    char *s;
+    int at = lineof(p, key);
     if (asprintf(&s, "%s=%s", key, val) < 0)
         return;
-    if (v) {
-        for (; p->line[at] + strlen(key) + 1 != v; at++);
+    if (at >= 0) {
         free(p->line[at]);
         p->line[at] = s;
         return;
     }
-    for (; at < p->n && strncmp(p->line[at], "Loaded_Programs=", 16) != 0; at++);
+    for (at = 0; at < p->n && strncmp(p->line[at], "Loaded_Programs=", 16) != 0; at++);
     addline(p, at, s);
     free(s);
 }
@@ -172,15 +183,8 @@ static double kidsd(Doc *d, const char *key, double def, int *l, int n)
 
 static int kidsi(Doc *d, const char *key, int def, int *l, int n)
 {
-    int v = def;
-    for (int i = 0, first = 1; i < n; i++)
-        if (l[i] >= 0 && l[i] < d->cur.n) {
-            int x = geti(&d->cur.kid[l[i]], key, def);
-            if (!first && x != v)
-                return INT_MIN;
-            v = x, first = 0;
-        }
-    return v;
+    double v = kidsd(d, key, def, l, n);
+    return isnan(v) ? INT_MIN : (int)v;
 }
 
 static const char *kidss(Doc *d, const char *key, int *l, int n)
@@ -712,9 +716,7 @@ int doc_undo(Doc *d, int *sel, int n)
 {
     if (d->nundo == 0)
         return 0;
-    free(d->cur.sel);
-    d->cur.sel = copyints(sel, n);
-    d->cur.nsel = n;
+    keepsel(&d->cur, sel, n);
     push(&d->redo, &d->nredo, d->cur);
     d->cur = d->undo[--d->nundo];
     return 1;
