@@ -213,11 +213,11 @@ static int set(Doc *d, const char *key, const char *val, int *l, int n, int head
     return 1;
 }
 
-/* A number in its shortest exact form. */
+/* A number in its shortest exact form, in plain decimal (10, not 1e+01). */
 static const char *numd(char *b, double v)
 {
-    for (int p = 1; p <= 17; p++) {
-        snprintf(b, 32, "%.*g", p, v);
+    for (int p = 0; p < 30; p++) {
+        snprintf(b, 32, "%.*f", p, v);
         if (strtod(b, NULL) == v)
             break;
     }

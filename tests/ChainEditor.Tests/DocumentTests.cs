@@ -71,7 +71,7 @@ namespace ChainEditor.Tests
                 Assert.True(editor.Type("repeatSequenceText", "validRepeatSequence", "3"));
                 Assert.True(editor.Type("dutyText", "validDuty", "12.5"));
                 editor.Tick("lockCheck", "validLock", CheckState.Checked);
-                Assert.True(editor.Type("wobbleAmplitudePercentText", "validWobbleAmplitudePercent", "25"));
+                Assert.True(editor.Type("wobbleAmplitudePercentText", "validWobbleAmplitudePercent", "20"));
                 Assert.True(editor.Type("delay_days", "validDelayDays", "2"));
                 Assert.True(editor.Type("rampUpRate", "validRampUpRate", "1.5"));
                 Assert.True(editor.Type("freqMax1Text", "validFreqMax1", "5000"));
@@ -88,6 +88,7 @@ namespace ChainEditor.Tests
             Assert.Contains("\"Out1_Amplitude=10\"\r\n\"Preset_Notes=one|two\"", text);
             Assert.Contains("\"CustomKey=kept\"\r\n", text);
             Assert.Contains("\"repeatsequence=3\"\r\n\"duty=12.5\"", text);
+            Assert.Contains("\"wobble_amp_percent=20\"\r\n", text);
             using (var editor = new Editor(file))
             {
                 editor.Select(1);
@@ -96,7 +97,7 @@ namespace ChainEditor.Tests
                 Assert.Equal("3", editor.Text("repeatSequenceText"));
                 Assert.Equal("12.5", editor.Text("dutyText"));
                 Assert.Equal(CheckState.Checked, editor.Get<CheckBox>("lockCheck").CheckState);
-                Assert.Equal("25", editor.Text("wobbleAmplitudePercentText"));
+                Assert.Equal("20", editor.Text("wobbleAmplitudePercentText"));
                 Assert.Equal("2", editor.Text("delay_days"));
                 Assert.Equal("1.5", editor.Text("rampUpRate"));
                 Assert.Equal("5000", editor.Text("freqMax1Text"));
