@@ -1213,9 +1213,9 @@ namespace ChainEditor
 
             if (items.Length == 0)
             {
-                // Int32.MinValue is the value passed to the form's run-for and repeat-sequence
-                // fields when no preset is selected.
-                form.setRunFor(Int32.MinValue);
+                // With no preset selected, the run-for field gets double.NaN and the
+                // repeat-sequence field Int32.MinValue, their no-value markers, so both are blank.
+                form.setRunFor(double.NaN);
                 // Repeat-chain is read from the document itself rather than from a selection, so
                 // it is refreshed even when nothing is selected.
                 form.setRepeatChain(doc_repeatchain(doc));

@@ -56,6 +56,11 @@ namespace ChainEditor.Tests
                 Assert.Equal("first line\r\nsecond line", editor.Text("notesText"));
                 Assert.EndsWith("2 child presets: Cold, Flu", editor.Text("selectionLabel"));
                 Assert.True(editor.Get<Control>("presetGroup").Enabled);
+
+                editor.Select();
+                Assert.Equal("", editor.Text("runForText"));
+                editor.Select(0);
+                Assert.Equal("0", editor.Text("runForText"));
             }
         }
 
