@@ -49,6 +49,7 @@ public partial class Document : IDisposable {
 				if(doc!=null) {
 					Module1.doc_free(doc);
 				}
+				doc=null;
 			}
 		}
 	}
@@ -128,6 +129,7 @@ public class Enumerator : IDisposable {
 				if(docEnum!=null) {
 					Module1.enum_free(docEnum);
 				}
+				docEnum=null;
 			}
 		}
 	}

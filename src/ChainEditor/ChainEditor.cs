@@ -585,17 +585,17 @@ namespace ChainEditor
 
         public void setDelayDays(int val)
         {
-            setDouble(val, this.delay_days, out this.lastDelayDays);
+            setInt(val, this.delay_days, out this.lastDelayDays);
         }
 
         public void setDelayHours(int val)
         {
-            setDouble(val, this.delay_hours, out this.lastDelayHours);
+            setInt(val, this.delay_hours, out this.lastDelayHours);
         }
 
         public void setDelayMinutes(int val)
         {
-            setDouble(val, this.delay_minutes, out this.lastDelayMinutes);
+            setInt(val, this.delay_minutes, out this.lastDelayMinutes);
         }
 
         public void setDuty(double val)

@@ -1593,10 +1593,10 @@ namespace ChainEditor
             if (added > 0)
             {
                 reloadall();
-                // When inserting before, the selected presets are shifted down by one row per file
-                // name, so the selection moves by FileNames.Length.
+                // When inserting before, the selected presets are shifted down by one row per preset
+                // added, so the selection moves by added; files that failed add no row.
                 if (before)
-                    otherpos = FileNames.Length;
+                    otherpos = added;
                 // The move-down branch also pins each index against the new row count, so indices
                 // near the end of the chain are clamped rather than pushed past it.
                 restoreSelection(listbox, ref items, items.Length, otherpos, doc_childrencount(doc));

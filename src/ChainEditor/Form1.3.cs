@@ -34,7 +34,7 @@ namespace ChainEditor
 
     public void setDelayDays(int val)
     {
-      if (Double.IsNaN(val))
+      if (val == Int32.MinValue)
         delay_days.Text = "";
       else
         delay_days.Text = System.Convert.ToString(val);
@@ -42,7 +42,7 @@ namespace ChainEditor
 
     public void setDelayHours(int val)
     {
-      if (Double.IsNaN(val))
+      if (val == Int32.MinValue)
         delay_hours.Text = "";
       else
         delay_hours.Text = System.Convert.ToString(val);
@@ -50,7 +50,7 @@ namespace ChainEditor
 
     public void setDelayMinutes(int val)
     {
-      if (Double.IsNaN(val))
+      if (val == Int32.MinValue)
         delay_minutes.Text = "";
       else
         delay_minutes.Text = System.Convert.ToString(val);

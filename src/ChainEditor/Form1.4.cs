@@ -65,8 +65,8 @@ namespace ChainEditor
 		{
 			Control cntrl = this.ActiveControl;
 			setMsg("");
-			// If the notes box is focused, Delete doesn't remove presets. Any other focused
-			// control deletes the selected presets.
+			// If a text box such as the notes box is focused, Delete doesn't remove presets. Any
+			// other focused control deletes the selected presets.
 			if (cntrl.GetType() == notesText.GetType())
 			{
 				TextBox notesText = (TextBox)cntrl;
@@ -202,7 +202,7 @@ namespace ChainEditor
 		/// Rejects empty text unless allowEmpty is set, and any text containing a double quote.
 		/// This overload cancels the event so focus stays in the box.
 		/// </summary>
-		void validStr(string str, string last, string err, bool allowEmpty, SetStr docset, CancelEventArgs e) {
+		void validStr(string str, ref string last, string err, bool allowEmpty, SetStr docset, CancelEventArgs e) {
 			setMsg("");
 			if(suspendupdates==0 && str!=last) {
 				if(!allowEmpty && str.Length==0) {
@@ -213,6 +213,7 @@ namespace ChainEditor
 					e.Cancel=true;
 				} else {
 					docset(str, this.presetsList);
+					last=str;
 					setEdited(true);
 				}
 			}
@@ -222,7 +223,7 @@ namespace ChainEditor
 		/// Same rules for controls whose events can't be cancelled, such as combo boxes. A rejected
 		/// entry only shows the message and is left in the control.
 		/// </summary>
-		void validStr(string str, string last, string err, bool allowEmpty, SetStr docset) {
+		void validStr(string str, ref string last, string err, bool allowEmpty, SetStr docset) {
 			setMsg("");
 			if(suspendupdates==0 && str!=last) {
 				if(!allowEmpty && str.Length==0) {
@@ -231,6 +232,7 @@ namespace ChainEditor
 					setMsg(err+" Can't contain quote character (\")");
 				} else {
 					docset(str, this.presetsList);
+					last=str;
 					setEdited(true);
 				}
 			}
@@ -333,7 +335,7 @@ namespace ChainEditor
 			lastModulate = validBool(modulateCheck, lastModulate, new SetInt(doc.setModulate));
 		}
 		private void validNotes(object sender, System.ComponentModel.CancelEventArgs e) {
-			validStr(notesText.Text, lastNotes, "Invalid Notes", true, new SetStr(doc.setNotes), e);
+			validStr(notesText.Text, ref lastNotes, "Invalid Notes", true, new SetStr(doc.setNotes), e);
 		}
 		private void validOffset1(object sender, System.ComponentModel.CancelEventArgs e) {
 			validInt(offset1Text, lastOffset1, "Invalid Offset for Out1", -100, 100, new SetInt(doc.setOffset1), e);
@@ -374,7 +376,7 @@ namespace ChainEditor
 			validDouble(phase2Text, lastPhase2, "Invalid Phase Angle for Out2", 0, 360, new SetDouble(doc.setPhase2), e);
 		}
 		private void validPresetName(object sender, System.ComponentModel.CancelEventArgs e) {
-			validStr(presetNameText.Text, lastName, "Invalid Preset Name", false, new SetStr(doc.setPresetName), e);
+			validStr(presetNameText.Text, ref lastName, "Invalid Preset Name", false, new SetStr(doc.setPresetName), e);
 		}
 		private void validRampDownRate(object sender, System.ComponentModel.CancelEventArgs e) {
 			validDouble(rampDownRate, lastRampDownRate, "Invalid ramp down rate", 0, 99999, new SetDouble(doc.setRampDownRate), e);
@@ -410,10 +412,10 @@ namespace ChainEditor
 		private void validRunFrom(object sender, System.EventArgs e) {
 			// The Run From, Run To, sort and wobble combos use the non-cancelling validStr
 			// overload, so an invalid choice is reported without holding focus.
-			validStr(run_from_combo.Text, lastRunFrom, "Invalid Run From", false, new SetStr(doc.setRunFrom));
+			validStr(run_from_combo.Text, ref lastRunFrom, "Invalid Run From", false, new SetStr(doc.setRunFrom));
 		}
 		private void validRunTo(object sender, System.EventArgs e) {
-			validStr(run_to_combo.Text, lastRunTo, "Invalid Run To", false, new SetStr(doc.setRunTo));
+			validStr(run_to_combo.Text, ref lastRunTo, "Invalid Run To", false, new SetStr(doc.setRunTo));
 		}
 		
 		private void validShadowConstant(object sender, System.ComponentModel.CancelEventArgs e) {
@@ -428,7 +430,7 @@ namespace ChainEditor
 			validInt(shadowGen, lastShadowGen, "Invalid Shadow Generator Number", 0, 128, new SetInt(doc.setShadowGen), e);
 		}
 		private void validSortFrequencies(object sender, System.EventArgs e) {
-			validStr(sortFrequenciesCombo.Text, lastSortFrequencies, "Invalid Sort Frequencies", false, new SetStr(doc.setSortFrequencies));
+			validStr(sortFrequenciesCombo.Text, ref lastSortFrequencies, "Invalid Sort Frequencies", false, new SetStr(doc.setSortFrequencies));
 		}
 		private void validSpacerCheck(object sender, System.EventArgs e) {
 			lastSpacerCheck = validBool(spacerCheck, lastSpacerCheck, new SetInt(doc.setSpacerCheck));
@@ -448,7 +450,7 @@ namespace ChainEditor
 			validInt(swapWaveformTime, lastSwapWaveformTime, "Invalid Invalid waveform swap time", 0, 99999, new SetInt(doc.setSwapWaveformTime), e);
 		}
 		private void validWobbleAmplitude(object sender, System.EventArgs e) {
-			validStr(wobbleAmplitudeCombo.Text, lastWobbleAmplitude, "Invalid Amplitude Wobble", false, new SetStr(doc.setWobbleAmplitude));
+			validStr(wobbleAmplitudeCombo.Text, ref lastWobbleAmplitude, "Invalid Amplitude Wobble", false, new SetStr(doc.setWobbleAmplitude));
 		}
 		private void validWobbleAmplitudePercent(object sender, System.ComponentModel.CancelEventArgs e) {
 			validDouble(wobbleAmplitudePercentText, lastWobbleAmplitudePercent, "Invalid Amplitude Wobble percent", 0, 100, new SetDouble(doc.setWobbleAmplitudePercent), e);
@@ -458,7 +460,7 @@ namespace ChainEditor
 			validInt(wobbleAmplitudeStepsText, lastWobbleAmplitudeSteps, "Invalid Amplitude Wobble Steps", 0, 32766, new SetInt(doc.setWobbleAmplitudeSteps), e);
 		}
 		private void validWobbleFrequency(object sender, System.EventArgs e) {
-			validStr(wobbleFrequencyCombo.Text, lastWobbleFrequency, "Invalid Frequency Wobble", false, new SetStr(doc.setWobbleFrequency));
+			validStr(wobbleFrequencyCombo.Text, ref lastWobbleFrequency, "Invalid Frequency Wobble", false, new SetStr(doc.setWobbleFrequency));
 		}
 		private void validWobbleFrequencyPercent(object sender, System.ComponentModel.CancelEventArgs e) {
 			validDouble(wobbleFrequencyPercentText, lastWobbleFrequencyPercent, "Invalid Frequency Wobble percent", 0, 100, new SetDouble(doc.setWobbleFrequencyPercent), e);
@@ -467,7 +469,7 @@ namespace ChainEditor
 			validInt(wobbleFrequencyStepsText, lastWobbleFrequencySteps, "Invalid Frequency Wobble Steps", 0, 100, new SetInt(doc.setWobbleFrequencySteps), e);
 		}
 		private void validWobbleHarmonic(object sender, System.EventArgs e) {
-			validStr(wobbleHarmonicCombo.Text, lastWobbleHarmonic, "Invalid Harmonic Wobble", false, new SetStr(doc.setWobbleHarmonic));
+			validStr(wobbleHarmonicCombo.Text, ref lastWobbleHarmonic, "Invalid Harmonic Wobble", false, new SetStr(doc.setWobbleHarmonic));
 		}
 
 		public void setOut1Harmonic(string val) {
@@ -562,11 +564,11 @@ namespace ChainEditor
 		}
 
 		private void validOut1Harmonic(object sender, System.ComponentModel.CancelEventArgs e) {
-			validStr(out1Harmonic.Text, lastOut1Harmonic, "Invalid Out 1 Harmonic Type", true, new SetStr(doc.setOut1Harmonic), e);
+			validStr(out1Harmonic.Text, ref lastOut1Harmonic, "Invalid Out 1 Harmonic Type", true, new SetStr(doc.setOut1Harmonic), e);
 		}
 
 		private void validOut2Harmonic(object sender, System.ComponentModel.CancelEventArgs e) {
-			validStr(out2Harmonic.Text, lastOut2Harmonic, "Invalid Out 2 Harmonic Type", true, new SetStr(doc.setOut2Harmonic), e);
+			validStr(out2Harmonic.Text, ref lastOut2Harmonic, "Invalid Out 2 Harmonic Type", true, new SetStr(doc.setOut2Harmonic), e);
 		}
 		private void validRepeatFrequency(object sender, System.ComponentModel.CancelEventArgs e) {
 			validInt(repeatFrequency, lastRepeatFrequency, "Invalid Repeat Frequency", 0, 200, new SetInt(doc.setRepeatFrequency), e);

@@ -380,7 +380,7 @@ namespace ChainEditor
 				// failure path releases the form's resources; on success the form lives on. The
 				// exception itself is not caught here.
 				if ( ok == false )
-					base.Dispose( true);
+					Dispose( true);
 				}
 			}
         /// <summary>

@@ -113,14 +113,22 @@ namespace ChainEditor.Tests
         [Fact]
         public void TypingBackTheFormerValueStoresIt()
         {
-            using (var editor = new Editor(Sample))
+            string chain = Editor.Chain(Editor.Preset("A", "Out1_Amplitude=12", "repeatsequence=2", "sortfrequencies=Reverse Order"), Editor.Preset("B"));
+            using (var editor = new Editor(chain))
             {
                 editor.Select(0);
                 editor.Type("amplitudeText", "validAmplitude", "15");
                 editor.Type("amplitudeText", "validAmplitude", "12");
+                editor.Type("repeatSequenceText", "validRepeatSequence", "3");
+                editor.Type("repeatSequenceText", "validRepeatSequence", "2");
+                var sort = editor.Get<ComboBox>("sortFrequenciesCombo");
+                sort.Text = "Sort frequencies Ascending";
+                sort.Text = "Reverse Order";
                 editor.Select(1);
                 editor.Select(0);
                 Assert.Equal("12", editor.Text("amplitudeText"));
+                Assert.Equal("2", editor.Text("repeatSequenceText"));
+                Assert.Equal("Reverse Order", sort.Text);
             }
         }
 
