@@ -20,18 +20,18 @@ namespace ChainEditor
             set_msg("");
             // The checks are skipped when the caller passes false, so nothing is asked before the
             // dialog opens.
-            if (dochecks && checkLoop() != System.Windows.Forms.DialogResult.OK) {
-                return System.Windows.Forms.DialogResult.Cancel;
+            if (dochecks && checkLoop() != DialogResult.OK) {
+                return DialogResult.Cancel;
             }
-            if (saveAsDialog.ShowDialog() == System.Windows.Forms.DialogResult.OK) {
+            if (saveAsDialog.ShowDialog() == DialogResult.OK) {
                 // A zero return from doc.saveAs means the write failed. The current selection is
                 // passed along with the file name.
                 if (doc.saveAs(saveAsDialog.FileName, presetsList.SelectedIndices) == 0) {
-                    return System.Windows.Forms.DialogResult.No;
+                    return DialogResult.No;
                 }
-                return System.Windows.Forms.DialogResult.OK;
+                return DialogResult.OK;
             }
-            return System.Windows.Forms.DialogResult.Cancel;
+            return DialogResult.Cancel;
         }
 
         private void saveAsMenuItem_Click(object sender, System.EventArgs e)
@@ -43,17 +43,17 @@ namespace ChainEditor
         /// Runs only when the window is closing. Setting e.Cancel keeps the window open, and any
         /// path that doesn't reach the end leaves it in the forms list.
         /// </summary>
-        private void formClosing(object sender, System.Windows.Forms.FormClosingEventArgs e)
+        private void formClosing(object sender, FormClosingEventArgs e)
         {
             // Unedited windows skip the prompt and close straight away.
             if (edited) {
                 // A minimized window is restored and raised first, so the save prompt appears over
                 // a visible form.
-                if (this.WindowState == System.Windows.Forms.FormWindowState.Minimized)
-                    this.WindowState = System.Windows.Forms.FormWindowState.Normal;
+                if (this.WindowState == FormWindowState.Minimized)
+                    this.WindowState = FormWindowState.Normal;
                 this.BringToFront();
-                switch (System.Windows.Forms.MessageBox.Show((IWin32Window)this, "Do you want to save changes made to preset \"" + getShort() + "\"? Your changes will be lost if you don\'t save them.", getShort() + " - Edited", MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1)) {
-                case System.Windows.Forms.DialogResult.Yes:
+                switch (MessageBox.Show(this, "Do you want to save changes made to preset \"" + getShort() + "\"? Your changes will be lost if you don\'t save them.", getShort() + " - Edited", MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1)) {
+                case DialogResult.Yes:
                     set_msg("");
                     // A document that already has a name is saved in place. Otherwise the user is
                     // sent through Save As with the loop checks on.
@@ -64,16 +64,16 @@ namespace ChainEditor
                             e.Cancel = true;
                             return;
                         }
-                    } else if (saveAs(true) != System.Windows.Forms.DialogResult.OK) {
+                    } else if (saveAs(true) != DialogResult.OK) {
                             e.Cancel = true;
                             return;
                         }
                     break;
-                case System.Windows.Forms.DialogResult.No:
+                case DialogResult.No:
                     // Discarding clears the flag, so a second close attempt will not ask again.
                     edited = false;
                     break;
-                case System.Windows.Forms.DialogResult.Cancel:
+                case DialogResult.Cancel:
                     e.Cancel = true;
                     return;
                 // Any result other than Yes, No or Cancel is treated as Cancel.
@@ -85,7 +85,7 @@ namespace ChainEditor
             // The application exits only when the last editor window has closed. Application.Exit
             // raises this event again for the closing window, which is then no longer in forms.
             if (forms.Remove(this) && forms.Count == 0)
-                System.Windows.Forms.Application.Exit();
+                Application.Exit();
         }
 
         private void closeMenuItem_Click(object sender, System.EventArgs e)
@@ -127,10 +127,10 @@ namespace ChainEditor
             // Undo goes to the focused control when it is the same type as the notes box, so
             // typing is undone inside that text box. Otherwise the undo is applied to the document
             // for the selected presets.
-            System.Windows.Forms.Control active = this.ActiveControl;
+            Control active = this.ActiveControl;
             set_msg("");
             if (sameType(active, notesText)) {
-                ((System.Windows.Forms.TextBox)active).Undo();
+                ((TextBox)active).Undo();
             } else {
                 doc.undo(presetsList.SelectedIndices);
             }
@@ -148,7 +148,7 @@ namespace ChainEditor
         /// "100.5" shows "Invalid Duty: 100.5". Setting e.Cancel keeps focus in the field until the
         /// entry is valid.
         /// </summary>
-        private void validDouble(System.Windows.Forms.TextBox text, ref string last, string err, double min, double max, Document.SetDouble docset, System.ComponentModel.CancelEventArgs e)
+        private void validDouble(TextBox text, ref string last, string err, double min, double max, Document.SetDouble docset, System.ComponentModel.CancelEventArgs e)
         {
             string str = text.Text;
             set_msg("");
@@ -170,7 +170,7 @@ namespace ChainEditor
                     setEdited(true);
                     return;
                 }
-                set_msg((err + ": " + str));
+                set_msg(err + ": " + str);
             }
             e.Cancel = true;
         }
@@ -179,7 +179,7 @@ namespace ChainEditor
         /// This is the integer counterpart of validDouble, with the same rules. Text that overflows
         /// int fails TryParse and is reported as invalid.
         /// </summary>
-        private void validInt(System.Windows.Forms.TextBox text, ref string last, string err, int min, int max, SetInt docset, System.ComponentModel.CancelEventArgs e)
+        private void validInt(TextBox text, ref string last, string err, int min, int max, SetInt docset, System.ComponentModel.CancelEventArgs e)
         {
             string str = text.Text;
             set_msg("");
@@ -195,7 +195,7 @@ namespace ChainEditor
                     setEdited(true);
                     return;
                 }
-                set_msg((err + ": " + str));
+                set_msg(err + ": " + str);
             }
             e.Cancel = true;
         }
@@ -213,7 +213,7 @@ namespace ChainEditor
             if (allowEmpty == false && str.Length == 0) {
                 set_msg(err);
             } else if (str.Contains("\"")) {
-                set_msg((err + " Can't contain quote character (\")"));
+                set_msg(err + " Can't contain quote character (\")");
             } else {
                 docset(str, presetsList);
                 last = str;
@@ -236,7 +236,7 @@ namespace ChainEditor
                     return;
                 }
                 if (str.Contains("\"")) {
-                    set_msg((err + " Can't contain quote character (\")"));
+                    set_msg(err + " Can't contain quote character (\")");
                     return;
                 }
                 docset(str, presetsList);
@@ -249,17 +249,17 @@ namespace ChainEditor
         /// Maps a check box to 0 or 1. An indeterminate box keeps the last value, so a mixed
         /// selection is never overwritten. The return value becomes the caller's new last value.
         /// </summary>
-        private int validBool(System.Windows.Forms.CheckBox checkbox, int last, SetInt docset)
+        private int validBool(CheckBox checkbox, int last, SetInt docset)
         {
             int val = 0;
             switch (checkbox.CheckState) {
-            case System.Windows.Forms.CheckState.Indeterminate:
+            case CheckState.Indeterminate:
                 val = last;
                 break;
-            case System.Windows.Forms.CheckState.Unchecked:
+            case CheckState.Unchecked:
                 val = 0;
                 break;
-            case System.Windows.Forms.CheckState.Checked:
+            case CheckState.Checked:
                 val = 1;
                 break;
             }
@@ -277,7 +277,7 @@ namespace ChainEditor
         /// A radio button maps to 1 when it is checked and 0 otherwise, and it follows the same
         /// change rule as validBool.
         /// </summary>
-        private int validRadio(System.Windows.Forms.RadioButton radio, int last, SetInt docset)
+        private int validRadio(RadioButton radio, int last, SetInt docset)
         {
             int val = 0;
             if (radio.Checked) {
@@ -295,7 +295,7 @@ namespace ChainEditor
 
         private void validAmplitude(object sender, System.ComponentModel.CancelEventArgs e)
         {
-            System.Windows.Forms.TextBox box = (System.Windows.Forms.TextBox)sender;
+            TextBox box = (TextBox)sender;
             // One handler serves both amplitude boxes. The sender picks which field, setter and
             // last value apply.
             if (object.ReferenceEquals(box, amplitudeText)) {
@@ -529,7 +529,7 @@ namespace ChainEditor
             validStr(this.wobbleHarmonicCombo.Text, ref lastWobbleHarmonic, "Invalid Harmonic Wobble", false, new SetStr(doc.setWobbleHarmonic));
         }
 
-        private void formClosed(object sender, System.Windows.Forms.FormClosedEventArgs e)
+        private void formClosed(object sender, FormClosedEventArgs e)
         {
             // The document is told first, and then isclosed records that this form is gone.
             doc.windowclosed();
@@ -540,11 +540,11 @@ namespace ChainEditor
         /// Only the page's direct children are toggled. Controls nested inside containers follow
         /// their parent's enabled state.
         /// </summary>
-        private static void setEnabled(System.Windows.Forms.TabPage page, bool enabled)
+        private static void setEnabled(TabPage page, bool enabled)
         {
             System.Collections.IEnumerator en = page.Controls.GetEnumerator();
             while (en.MoveNext()) {
-                ((System.Windows.Forms.Control)en.Current).Enabled = enabled;
+                ((Control)en.Current).Enabled = enabled;
             }
         }
 
@@ -570,11 +570,11 @@ namespace ChainEditor
         /// Offers to turn double quotes into single quotes and writes the result back to the box.
         /// If the user declines, the text is returned unchanged, quotes included.
         /// </summary>
-        private static string checkTextField(ChainEditor form, string name, string text, System.Windows.Forms.TextBox textBox)
+        private static string checkTextField(ChainEditor form, string name, string text, TextBox textBox)
         {
             if (text.Contains("\"")) {
-                System.Windows.Forms.DialogResult result = System.Windows.Forms.MessageBox.Show((IWin32Window)form, "The " + name + " field can't contain double quotes (\"). Shall I convert them to single quotes (')?", "Invalid input in " + name + " field", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1);
-                if (result == System.Windows.Forms.DialogResult.Yes) {
+                DialogResult result = MessageBox.Show(form, "The " + name + " field can't contain double quotes (\"). Shall I convert them to single quotes (')?", "Invalid input in " + name + " field", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1);
+                if (result == DialogResult.Yes) {
                     text = text.Replace('"', '\'');
                     textBox.Text = text;
                 }
@@ -595,7 +595,7 @@ namespace ChainEditor
             newForm();
         }
 
-        private void presetsList_DragEnter(object sender, System.Windows.Forms.DragEventArgs e)
+        private void presetsList_DragEnter(object sender, DragEventArgs e)
         {
             // Only file drops are accepted, and they show the copy cursor. Anything else is
             // refused.
@@ -605,7 +605,7 @@ namespace ChainEditor
                 e.Effect = DragDropEffects.None;
         }
 
-        private void presetsList_DragDrop(object sender, System.Windows.Forms.DragEventArgs e)
+        private void presetsList_DragDrop(object sender, DragEventArgs e)
         {
             if (e.Data.GetDataPresent(DataFormats.FileDrop)) {
                 string[] list = (string[])e.Data.GetData(DataFormats.FileDrop);
