@@ -9,7 +9,7 @@ namespace ChainEditor
     /// </summary>
     public class About : Form
     {
-        public ChainEditor form1;
+        public ChainEditor editor;
 
         public About()
         {
@@ -23,7 +23,7 @@ namespace ChainEditor
             label.TextAlign = ContentAlignment.MiddleCenter;
             label.Text = Application.ProductName + "\nVersion " + Application.ProductVersion;
             Controls.Add(label);
-            FormClosed += (sender, e) => form1.aboutClosed();
+            FormClosed += (sender, e) => editor.aboutClosed();
         }
     }
 }

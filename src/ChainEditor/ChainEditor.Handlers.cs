@@ -331,7 +331,7 @@ namespace ChainEditor
 
         private void validDuplicateTolerance(object sender, System.ComponentModel.CancelEventArgs e)
         {
-            validDouble(duplicateTolerance, ref lastDuplicateTolerence, "Invalid Duplicate Tolerance", 0.0, 100.0, new Document.SetDouble(doc.setDuplicateTolerance), e);
+            validDouble(duplicateTolerance, ref lastDuplicateTolerance, "Invalid Duplicate Tolerance", 0.0, 100.0, new Document.SetDouble(doc.setDuplicateTolerance), e);
         }
 
         private void validDwellMultiplier(object sender, System.ComponentModel.CancelEventArgs e)

@@ -243,7 +243,7 @@ namespace ChainEditor
         private string lastDelayHours = "";
         private string lastDelayMinutes = "";
         private string lastDuty = "";
-        private string lastDuplicateTolerence = "";
+        private string lastDuplicateTolerance = "";
         private string lastDwellMultiplier = "";
         private string lastFreqMax1 = "";
         private string lastFreqMax2 = "";
@@ -505,7 +505,7 @@ namespace ChainEditor
                 haveabout = true;
                 about = new About();
                 // The About form keeps this editor so that it can call aboutClosed when it closes.
-                about.form1 = this;
+                about.editor = this;
             }
             about.Show();
             about.BringToFront();
@@ -540,12 +540,12 @@ namespace ChainEditor
         /// Only 1 checks the button. Any other value, including int.MinValue, unchecks it, and the
         /// raw value is still kept in last.
         /// </summary>
-        private static void setRadio(int val, RadioButton text, out int last)
+        private static void setRadio(int val, RadioButton radio, out int last)
         {
             if (val == 1)
-                text.Checked = true;
+                radio.Checked = true;
             else
-                text.Checked = false;
+                radio.Checked = false;
             last = val;
         }
         /// <summary>
@@ -605,7 +605,7 @@ namespace ChainEditor
 
         public void setDuplicateTolerance(double val)
         {
-            setDouble(val, this.duplicateTolerance, out this.lastDuplicateTolerence);
+            setDouble(val, this.duplicateTolerance, out this.lastDuplicateTolerance);
         }
 
         public void setDwellMultiplier(double val)
@@ -643,7 +643,7 @@ namespace ChainEditor
             setDouble(val, this.gateText, out this.lastGate);
         }
 
-        public void SetGateHz(int val)
+        public void setGateHz(int val)
         {
             setRadio(val, this.gateHz, out this.lastGateHz);
         }
@@ -928,8 +928,7 @@ namespace ChainEditor
         {
             // The count word follows the number: 1 gives "1 preset", while 0 and 3 give "0
             // presets" and "3 presets".
-            string countlabel = presetCount == 1 ? presetCount.ToString() + " preset" : presetCount.ToString() + " presets";
-            presetCountLabel.Text = countlabel;
+            presetCountLabel.Text = presetCount == 1 ? presetCount.ToString() + " preset" : presetCount.ToString() + " presets";
         }
 
         public void setRuntime(string runtime)
@@ -1015,11 +1014,7 @@ namespace ChainEditor
         {
             Control ctrl = this.ActiveControl;
             set_msg("");
-            if (sameType(ctrl, notesText))
-            {
-                TextBox textBox = (TextBox)ctrl;
-            }
-            else
+            if (!sameType(ctrl, notesText))
                 deletePresetButton_Click(sender, e);
         }
 

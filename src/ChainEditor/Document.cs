@@ -1485,7 +1485,7 @@ namespace ChainEditor
                 form.setFreqMin2(FreqMin2);
                 form.setFrequencyMultiplier(FrequencyMultiplier);
                 form.setGate(Gate);
-                form.SetGateHz(GateHz);
+                form.setGateHz(GateHz);
                 form.setGateMsOff(GateMsOff);
                 form.setGateMsOn(GateMsOn);
                 form.setGateOnOff(GateOnOff);
