@@ -11,7 +11,7 @@ namespace ChainEditor
         private static ASCIIEncoding ascii = new ASCIIEncoding();
 
         [DllImport("doc.dll", CharSet = CharSet.Ansi, SetLastError = true)]
-        private static extern IntPtr doc_new([MarshalAs(UnmanagedType.LPStr)] string file);
+        private static extern IntPtr doc_new([MarshalAs(UnmanagedType.LPStr)] string dir);
 
         [DllImport("doc.dll", CharSet = CharSet.Ansi, SetLastError = true)]
         private static extern void doc_free(IntPtr e);
@@ -862,16 +862,16 @@ namespace ChainEditor
 
         /// <summary>
         /// Holds the documents taking part in a copy, indexed by the id passed to the native copy
-        /// call, and is only changed while mylock is held.
+        /// call, and is only changed while copyLock is held.
         /// </summary>
         private List<Document> docs = new List<Document>();
 
-        public Document(ChainEditor form1, string file)
+        public Document(ChainEditor editor, string dir)
         {
             // The same path is given to the native constructor and stored as basedir.
-            doc = doc_new(file);
-            form = form1;
-            basedir = file;
+            doc = doc_new(dir);
+            form = editor;
+            basedir = dir;
         }
 
         /// <summary>
@@ -948,13 +948,13 @@ namespace ChainEditor
                     else
                     {
                         // move down
-                        var t1 = len - (i + 1);
-                        var t3 = total - (i + 1);
-                        j = val[t1];
-                        if (j >= t3)
-                            val[t1] = t3;
+                        var k = len - (i + 1);
+                        var lastRow = total - (i + 1);
+                        j = val[k];
+                        if (j >= lastRow)
+                            val[k] = lastRow;
                         else
-                            val[t1] = j + offset;
+                            val[k] = j + offset;
                     }
                 }
             }
@@ -991,7 +991,7 @@ namespace ChainEditor
             // A null pointer or zero count gives an empty array; otherwise selcount ints are
             // copied out of native memory into a new array.
             if (items == IntPtr.Zero || selcount == 0)
-                return empty_ints;
+                return empty_array;
             int[] selected = new int[selcount];
             Marshal.Copy(items, selected, 0, selcount);
             return selected;
@@ -1006,7 +1006,7 @@ namespace ChainEditor
 
             appstate(out edited, out selcount, out undo, out redo);
             // The native edited flag is nonzero when there are unsaved changes.
-            bool e = (edited != 0) ? true : false;
+            bool e = edited != 0;
             updateForm(form, doc);
             form.Reload();
             // setname chooses between updating the document name along with the edited flag, or
@@ -1124,7 +1124,7 @@ namespace ChainEditor
 
                 // The mutex spans adding and removing this entry, so docid stays the index of this
                 // document for the whole native call.
-                mylock.WaitOne();
+                copyLock.WaitOne();
                 docs.Add(this);
 
                 // The native side calls saveCopyData with the copied text; that call is what puts
@@ -1132,7 +1132,7 @@ namespace ChainEditor
                 if (doc_getcopydata(doc, items, items.Length, saveCopyData, docid) != 0)
                     success = true;
                 docs.RemoveAt(docid);
-                mylock.ReleaseMutex();
+                copyLock.ReleaseMutex();
             }
             return success;
         }
@@ -1641,9 +1641,6 @@ namespace ChainEditor
                 form.set_msg(ascii.GetString(err));
                 return 0;
             }
-            // pos is not read after this point.
-            if (pos > 0)
-                pos += res;
             reloadall();
             // Pasting before the selection pushes the selected rows down by the number of inserted
             // presets, so the selection is restored with that offset.
@@ -1714,7 +1711,6 @@ namespace ChainEditor
         public int undo(ListBox.SelectedIndexCollection list)
         {
             int[] selected;
-            int forth;
             int res;
             int edited, undo, redo;
             int selcount;
@@ -1736,12 +1732,9 @@ namespace ChainEditor
                 return res;
             }
 
-            // Undo passes selcount, edited, forth, undo into appstate's edited, selcount, undo and
-            // redo slots in that order, so selcount here receives the edited flag and edited
-            // receives the selection count; restoreState is given the first of these.
-            items = appstate(out selcount, out edited, out forth, out undo);
+            items = appstate(out edited, out selcount, out undo, out redo);
             docname = filename();
-            form.restoreState(selcount, items);
+            form.restoreState(edited, items);
             form.setDocName(docname);
             form.setPresetCount(doc_childrencount(doc));
             return res;
@@ -1754,7 +1747,6 @@ namespace ChainEditor
         public int redo()
         {
             int res;
-            int forth;
             int selcount, edited, undo, redo;
             int[] selitems;
             String docname;
@@ -1771,11 +1763,9 @@ namespace ChainEditor
                 form.set_msg("Redo failed");
                 return res;
             }
-            // Same argument order as in undo: selcount receives the edited flag and edited
-            // receives the selection count before restoreState is called.
-            selitems = appstate(out selcount, out edited, out forth, out undo);
+            selitems = appstate(out edited, out selcount, out undo, out redo);
             docname = filename();
-            form.restoreState(selcount, selitems);
+            form.restoreState(edited, selitems);
             form.setDocName(docname);
             form.setPresetCount(doc_childrencount(doc));
             return res;
@@ -1800,7 +1790,7 @@ namespace ChainEditor
         {
             var selitems = convertSelection(list);
             // load the model, load both textboxes and the listbox.
-            if (doc_openfile(doc, filename, errbuf, 1024, selitems, selitems.Length) == 0)
+            if (doc_openfile(doc, filename, errbuf, errbuf.Length, selitems, selitems.Length) == 0)
             {
                 form.set_msg(ascii.GetString(errbuf));
                 form.hadError = true;
@@ -1848,9 +1838,9 @@ namespace ChainEditor
         /// Set applyDisintegrative of selected presets.
         /// </summary>
 
-        public int setApplyDisintegrative(Int32 offset, ListBox.SelectedIndexCollection list)
+        public int setApplyDisintegrative(Int32 val, ListBox.SelectedIndexCollection list)
         {
-            return setInt(offset, list, setapplydisintegrative);
+            return setInt(val, list, setapplydisintegrative);
         }
 
         private int setapplydisintegrative(Int32 val, int[] list)
@@ -1916,13 +1906,13 @@ namespace ChainEditor
         {
             // Duplicate tolerance affects the computed run time, so the runtime label is refreshed
             // after a successful change.
-            int r = setDouble(val, list, setduplicatetolernace);
+            int r = setDouble(val, list, setduplicatetolerance);
             if (r != 0)
                 form.setRuntime(runtime());
             return r;
         }
 
-        private int setduplicatetolernace(Double val, int[] list)
+        private int setduplicatetolerance(Double val, int[] list)
         {
             return doc_setduplicate_tolerance(doc, val, list, list.Length);
         }
@@ -1950,9 +1940,9 @@ namespace ChainEditor
         /// Set freqmax1 of selected presets.
         /// </summary>
 
-        public int setFreqMax1(Int32 offset, ListBox.SelectedIndexCollection list)
+        public int setFreqMax1(Int32 val, ListBox.SelectedIndexCollection list)
         {
-            return setInt(offset, list, setfreqmax1);
+            return setInt(val, list, setfreqmax1);
         }
 
         private int setfreqmax1(Int32 val, int[] list)
@@ -1964,9 +1954,9 @@ namespace ChainEditor
         /// Set freqmax2 of selected presets.
         /// </summary>
 
-        public int setFreqMax2(Int32 offset, ListBox.SelectedIndexCollection list)
+        public int setFreqMax2(Int32 val, ListBox.SelectedIndexCollection list)
         {
-            return setInt(offset, list, setfreqmax2);
+            return setInt(val, list, setfreqmax2);
         }
 
         private int setfreqmax2(Int32 val, int[] list)
@@ -1978,9 +1968,9 @@ namespace ChainEditor
         /// Set freqmin1 of selected presets.
         /// </summary>
 
-        public int setFreqMin1(int offset, ListBox.SelectedIndexCollection list)
+        public int setFreqMin1(int val, ListBox.SelectedIndexCollection list)
         {
-            return setInt(offset, list, setfreqmin1);
+            return setInt(val, list, setfreqmin1);
         }
 
         private int setfreqmin1(int val, int[] list)
@@ -1992,9 +1982,9 @@ namespace ChainEditor
         /// Set freqmin2 of selected presets.
         /// </summary>
 
-        public int setFreqMin2(int offset, ListBox.SelectedIndexCollection list)
+        public int setFreqMin2(int val, ListBox.SelectedIndexCollection list)
         {
-            return setInt(offset, list, setfreqmin2);
+            return setInt(val, list, setfreqmin2);
         }
 
         private int setfreqmin2(int val, int[] list)
@@ -2030,9 +2020,9 @@ namespace ChainEditor
             return doc_setgate(doc, val, list, list.Length);
         }
 
-        public int setGateHz(Int32 offset, ListBox.SelectedIndexCollection list)
+        public int setGateHz(Int32 val, ListBox.SelectedIndexCollection list)
         {
-            return setInt(offset, list, set_gate_hz);
+            return setInt(val, list, set_gate_hz);
         }
 
         private int set_gate_hz(Int32 val, int[] list)
@@ -2072,9 +2062,9 @@ namespace ChainEditor
         /// Set gate on/off of selected presets.
         /// </summary>
 
-        public int setGateOnOff(Int32 offset, ListBox.SelectedIndexCollection list)
+        public int setGateOnOff(Int32 val, ListBox.SelectedIndexCollection list)
         {
-            return setInt(offset, list, set_gate_on_off);
+            return setInt(val, list, set_gate_on_off);
         }
 
         private int set_gate_on_off(Int32 val, int[] list)
@@ -2085,9 +2075,9 @@ namespace ChainEditor
         /// <summary>
         /// Set gate1 of selected presets.
         /// </summary>
-        public int setGate1(int offset, ListBox.SelectedIndexCollection list)
+        public int setGate1(int val, ListBox.SelectedIndexCollection list)
         {
-            return setInt(offset, list, setgate1);
+            return setInt(val, list, setgate1);
         }
 
         private int setgate1(int val, int[] list)
@@ -2099,9 +2089,9 @@ namespace ChainEditor
         /// Set gate2 of selected presets.
         /// </summary>
 
-        public int setGate2(int offset, ListBox.SelectedIndexCollection list)
+        public int setGate2(int val, ListBox.SelectedIndexCollection list)
         {
-            return setInt(offset, list, setgate2);
+            return setInt(val, list, setgate2);
         }
 
         private int setgate2(int val, int[] list)
@@ -2127,9 +2117,9 @@ namespace ChainEditor
         /// Lock selected presets.
         /// </summary>
 
-        public int setLock(int offset, ListBox.SelectedIndexCollection list)
+        public int setLock(int val, ListBox.SelectedIndexCollection list)
         {
-            return setInt(offset, list, setlock);
+            return setInt(val, list, setlock);
         }
 
         private int setlock(Int32 val, int[] list)
@@ -2141,9 +2131,9 @@ namespace ChainEditor
         /// Modulate selected presets.
         /// </summary>
 
-        public int setModulate(int offset, ListBox.SelectedIndexCollection list)
+        public int setModulate(int val, ListBox.SelectedIndexCollection list)
         {
-            return setInt(offset, list, setmodulate);
+            return setInt(val, list, setmodulate);
         }
 
         private int setmodulate(Int32 val, int[] list)
@@ -2344,16 +2334,15 @@ namespace ChainEditor
 
         private int setStr(String str, ListBox listbox, bool reload, DocSetStr proc)
         {
-            // The native setter's return value is ignored and val stays 0, so setStr returns 0 on
-            // both success and no selection.
+            // The native setter's return value is ignored, so setStr returns 0 on both success and
+            // no selection.
             int[] list = convertSelection(listbox.SelectedIndices);
 
-            int val = 0;
             form.set_msg("");
             if (list.Length == 0)
             {
                 form.set_msg("No items selected");
-                return val;
+                return 0;
             }
             proc(str, list);
             // Name, notes, run-from/to and out1/out2 harmonic pass reload=true because those
@@ -2366,7 +2355,7 @@ namespace ChainEditor
                 // after the reload.
                 restoreSelection(listbox, ref list, list.Length, 0, 0);
             }
-            return val;
+            return 0;
         }
 
         private int setname(String val, int[] list)
@@ -2397,9 +2386,9 @@ namespace ChainEditor
         /// Set Ramp of selected presets.
         /// </summary>
 
-        public int setRamp1(Int32 offset, ListBox.SelectedIndexCollection list)
+        public int setRamp1(Int32 val, ListBox.SelectedIndexCollection list)
         {
-            return setInt(offset, list, setramp1);
+            return setInt(val, list, setramp1);
         }
 
         private int setramp1(Int32 val, int[] list)
@@ -2411,9 +2400,9 @@ namespace ChainEditor
         /// Set Ramp of selected presets.
         /// </summary>
 
-        public int setRamp2(Int32 offset, ListBox.SelectedIndexCollection list)
+        public int setRamp2(Int32 val, ListBox.SelectedIndexCollection list)
         {
-            return setInt(offset, list, setramp2);
+            return setInt(val, list, setramp2);
         }
 
         private int setramp2(Int32 val, int[] list)
@@ -2445,9 +2434,9 @@ namespace ChainEditor
         /// Set reduce of selected presets.
         /// </summary>
 
-        public int setReduce(Int32 offset, ListBox.SelectedIndexCollection list)
+        public int setReduce(Int32 val, ListBox.SelectedIndexCollection list)
         {
-            return setInt(offset, list, setreduce);
+            return setInt(val, list, setreduce);
         }
 
         private int setreduce(Int32 val, int[] list)
@@ -2459,9 +2448,9 @@ namespace ChainEditor
         /// Set reduceLimit of selected presets.
         /// </summary>
 
-        public int setReduceLimit(Int32 offset, ListBox.SelectedIndexCollection list)
+        public int setReduceLimit(Int32 val, ListBox.SelectedIndexCollection list)
         {
-            return setInt(offset, list, setreducelimit);
+            return setInt(val, list, setreducelimit);
         }
 
         private int setreducelimit(Int32 val, int[] list)
@@ -2473,9 +2462,9 @@ namespace ChainEditor
         /// Set removeDuplicate of selected presets.
         /// </summary>
 
-        public int setRemoveDuplicate(Int32 offset, ListBox.SelectedIndexCollection list)
+        public int setRemoveDuplicate(Int32 val, ListBox.SelectedIndexCollection list)
         {
-            return setInt(offset, list, setremoveduplicate);
+            return setInt(val, list, setremoveduplicate);
         }
 
         private int setremoveduplicate(Int32 val, int[] list)
@@ -2555,12 +2544,12 @@ namespace ChainEditor
         /// </summary>
 
 
-        public int setSequence(int offset, ListBox.SelectedIndexCollection list)
+        public int setSequence(int val, ListBox.SelectedIndexCollection list)
         {
             int r;
 
             // Repeat-sequence alters run time, so the runtime label is refreshed on success.
-            r = setInt(offset, list, setrepeatsequence);
+            r = setInt(val, list, setrepeatsequence);
             if (r != 0)
                 form.setRuntime(runtime());
             return r;
@@ -2963,12 +2952,11 @@ namespace ChainEditor
         /// callers must never write into them.
         /// </summary>
         private static int[] empty_array = new int[0];
-        private static int[] empty_ints = new int[0];
         public delegate int SetDouble(double val, ListBox.SelectedIndexCollection list);
         /// <summary>
         /// Guards docs, which lets the static copy callback reach a document instance.
         /// </summary>
-        static System.Threading.Mutex mylock = new System.Threading.Mutex();
+        static System.Threading.Mutex copyLock = new System.Threading.Mutex();
         private bool disposed;
         /// <summary>
         /// Nonzero only while selectionChanged is running; used to ignore re-entrant selection
