@@ -1,7 +1,5 @@
 using System;
 using System.Runtime.InteropServices;
-using System.Windows.Forms;
-using System.Text;
 
 namespace ChainEditor
 {
@@ -16,8 +14,6 @@ namespace ChainEditor
         [DllImport("doc.dll", CharSet = CharSet.Ansi, SetLastError = true)]
 		private static extern IntPtr enum_next(IntPtr e);
 
-        static System.Text.ASCIIEncoding ascii = new System.Text.ASCIIEncoding();
-		
         private IntPtr docEnum;
 
         public Enumerator(Document doc)
