@@ -342,16 +342,16 @@ namespace ChainEditor
 				// The preset collection folder sits beside the executable, not in the working
 				// directory. It therefore stays the same whichever folder the program is started
 				// from.
-				String fullprogramname = System.IO.Path.GetDirectoryName( System.Windows.Forms.Application.ExecutablePath );
+				String programDir = System.IO.Path.GetDirectoryName( System.Windows.Forms.Application.ExecutablePath );
 				// The folder name is fixed. The Document gets this path whether or not the folder
 				// exists, since nothing here checks or creates it.
-				string typeFolderPath = System.IO.Path.Combine( fullprogramname, "Preset Collections" );
+				string presetCollections = System.IO.Path.Combine( programDir, "Preset Collections" );
 			
 				// Must run before anything touches a designer control. setFieldEnabled below and
 				// the Document both depend on the controls created here.
 				InitializeComponent();
 				// The Document keeps a reference back to this form.
-				doc = new Document( this, typeFolderPath );
+				doc = new Document( this, presetCollections );
 				
 				// Added only after InitializeComponent and the Document constructor return without
 				// throwing.
