@@ -470,7 +470,7 @@ namespace ChainEditor
 
         private void validRunFor(object sender, System.ComponentModel.CancelEventArgs e)
         {
-            validDouble(runForText, ref lastRunFor, "Invalid Run For", 0.0, 2147483647.0, new Document.SetDouble(doc.setRunFor), e);
+            validDouble(runForText, ref lastRunFor, "Invalid Run For", 0.0, int.MaxValue, new Document.SetDouble(doc.setRunFor), e);
         }
 
         private void validShadowConstant(object sender, System.ComponentModel.CancelEventArgs e)
@@ -684,8 +684,7 @@ namespace ChainEditor
 
         private void validSpacerDwell(object sender, System.ComponentModel.CancelEventArgs e)
         {
-            // The limits run from 0 to int.MaxValue written as a double.
-            validDouble(spacerDwell, ref lastSpacerDwell, "Invalid Invalid spacer dwell", 0.0, 2147483647.0, new Document.SetDouble(doc.setSpacerDwell), e);
+            validDouble(spacerDwell, ref lastSpacerDwell, "Invalid Invalid spacer dwell", 0.0, int.MaxValue, new Document.SetDouble(doc.setSpacerDwell), e);
         }
 
         private void validSwapWaveformTime(object sender, System.ComponentModel.CancelEventArgs e)

@@ -407,7 +407,7 @@ namespace ChainEditor
 			validInt(repeatSequenceText, lastRepeatSequence, "Invalid Repeat Sequence", 0, Int32.MaxValue, new SetInt(doc.setSequence), e);
 		}
 		private void validRunFor(object sender, System.ComponentModel.CancelEventArgs e) {
-			validDouble(runForText, lastRunFor, "Invalid Run For", 0, 2147483647, new SetDouble(doc.setRunFor), e);
+			validDouble(runForText, lastRunFor, "Invalid Run For", 0, Int32.MaxValue, new SetDouble(doc.setRunFor), e);
 		}
 		private void validRunFrom(object sender, System.EventArgs e) {
 			// The Run From, Run To, sort and wobble combos use the non-cancelling validStr
