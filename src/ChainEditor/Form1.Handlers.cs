@@ -67,11 +67,7 @@ namespace ChainEditor
 			setMsg("");
 			// If a text box such as the notes box is focused, Delete doesn't remove presets. Any
 			// other focused control deletes the selected presets.
-			if (cntrl.GetType() == notesText.GetType())
-			{
-				TextBox notesText = (TextBox)cntrl;
-			}
-			else
+			if (cntrl.GetType() != notesText.GetType())
 			{
 				deletePresetButton_Click(sender, e);
 			}
